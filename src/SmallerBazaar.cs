@@ -27,9 +27,9 @@ namespace SmallerBazaar
             SceneManager.activeSceneChanged += ActiveSceneChanged;
         }
 
-        private void ActiveSceneChanged(Scene s1, Scene s2)
+        private void ActiveSceneChanged(Scene previous, Scene next)
         {
-            // Checks the scene now active rather than s2; the two should be the same here. Only
+            // Checks the scene now active rather than next; the two should be the same here. Only
             // the bazaar is altered, and it runs again on every entry because the scene reloads
             // its objects.
             if (SceneManager.GetActiveScene().name != "bazaar")
